@@ -98,8 +98,6 @@ public class LaserRopeController : MonoBehaviour {
 				move=true;
 			}
 			else{move=false;}
-			// ler2 is only recomputed while the main beam hits something, so the mirror beam keeps
-			// its last state when the ray hits nothing.
 			if(hit.collider.tag=="guong")
 			{
 				ler2=true;
@@ -125,11 +123,25 @@ public class LaserRopeController : MonoBehaviour {
 					}
 					else{move3=false;}
 				}
+				else{
+					mirrorBeamRenderer.SetPosition(1,mirrorTarget.position);
+					move2=false;
+					move3=false;
+				}
 			}
 			else{
 				ler2=false;
+				move2=false;
+				move3=false;
 			}
 
+		}
+		else{
+			lr.SetPosition(1,sourcePoint.position);
+			move=false;
+			ler2=false;
+			move2=false;
+			move3=false;
 		}
 	}
 }

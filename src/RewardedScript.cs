@@ -30,13 +30,12 @@ public class RewardedScript:MonoBehaviour{
 		default_id = admod_video_ad_jsonNode ["default_id"].Value;
 		Debug.Log (admod_video_ad_string);
 
-		// Only one network is prepared here: admob loads its video, and any other type initializes
-		// Unity Ads.
+		// admob loads its video. Unity Ads is always initialized: it serves the other types and is
+		// admob's fallback.
 		if (main_type == "admob") {
 			ConstantSdk.rewardAds.loadRewarded (main_id);
-		} else {
-			Advertisement.Initialize ("YOUR_UNITY_ADS_GAME_ID", true);
 		}
+		Advertisement.Initialize ("YOUR_UNITY_ADS_GAME_ID", true);
 	}
 
 	bool isVideoAdmobLoaded = false;

@@ -34,5 +34,8 @@ public class tialv3 : MonoBehaviour {
 				banh.tan(true);
 			}
 		}
+		else{
+			lr.SetPosition(1,sourcePoint.position);
+		}
 	}
 }

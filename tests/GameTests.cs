@@ -101,6 +101,12 @@ public class GameTests
 		Program.Frames(11, 0.05f);
 		Assert.Equal(-8.5f, laser.Rope3.transform.position.y, 3);
 		Assert.Equal(-9f, laser.Rope2.transform.position.y, 3);
+
+		// The main beam leaves the mirror for another box: Rope3 returns to rest.
+		laser.sourcePoint.position = new Vector3(4.47f, 5, 0);
+		Program.Frames(20, 0.05f);
+		Assert.False(laser.mirrorBeamRenderer.enabled);
+		Assert.Equal(-9f, laser.Rope3.transform.position.y, 3);
 	}
 
 	[Fact]
@@ -145,7 +151,7 @@ public class GameTests
 
 		// A missing main_id reads as empty, and admob fails to load it.
 		Program.RewardedScene("{\"main_type\":\"admob\"}").ShowRewarded();
-		Assert.Contains("Load Admob video fail\nShow unity video id \n", log.ToString());
+		Assert.Contains("Load Admob video fail\nShow unity video id \nVideo unity finish\n", log.ToString());
 
 		Program.RewardedScene("{\"main_type\":\"unity\"}").ShowRewarded();
 		Assert.EndsWith("Show unity video id \nVideo unity finish\n", log.ToString());
