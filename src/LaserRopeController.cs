@@ -33,9 +33,9 @@ public class LaserRopeController : MonoBehaviour {
 		lr = GetComponent<LineRenderer>();
 	
 	}
-	bool ler2;
-	Vector2 pos;
-	Vector2 pos02;
+	bool mirrorBeamOn;
+	Vector2 direction;
+	Vector2 mirrorDirection;
 	// Update is called once per frame
 	void Update () {
 		if(Rope != null)
@@ -75,11 +75,11 @@ public class LaserRopeController : MonoBehaviour {
 		}
 		if(mirrorBeamRenderer!=null)
 		{
-			if(ler2)
+			if(mirrorBeamOn)
 			{
 				mirrorBeamRenderer.enabled = true;
 			}
-			if(!ler2)
+			if(!mirrorBeamOn)
 			{
 				mirrorBeamRenderer.enabled = false;
 			}
@@ -87,9 +87,8 @@ public class LaserRopeController : MonoBehaviour {
 		// The beam is drawn from this object's position, but the ray is cast from rayOrigin toward
 		// sourcePoint, so the two origins should sit together for the line to match the hit.
 		lr.SetPosition(0,transform.position);
-		Vector2 direc = rayOrigin.position ;
-		pos=new Vector2(sourcePoint.position.x-rayOrigin.position.x,sourcePoint.position.y-rayOrigin.position.y);
-		RaycastHit2D hit = Physics2D.Raycast(direc,pos);
+		direction=new Vector2(sourcePoint.position.x-rayOrigin.position.x,sourcePoint.position.y-rayOrigin.position.y);
+		RaycastHit2D hit = Physics2D.Raycast(rayOrigin.position,direction);
 		if(hit.collider != null)
 		{
 			lr.SetPosition(1, hit.point);
@@ -100,13 +99,13 @@ public class LaserRopeController : MonoBehaviour {
 			else{move=false;}
 			if(hit.collider.tag=="guong")
 			{
-				ler2=true;
+				mirrorBeamOn=true;
 				// The bounce starts just off the hit point so the second ray does not hit the
 				// mirror it leaves.
-				Vector2 dir=new Vector2(hit.point.x-0.03f,hit.point.y+0.03f);
-				mirrorBeamRenderer.SetPosition(0,dir);
-				pos02=new Vector2(mirrorTarget.position.x-dir.x,mirrorTarget.position.y-dir.y);
-				RaycastHit2D hit2 = Physics2D.Raycast(dir,pos02);
+				Vector2 bounceStart=new Vector2(hit.point.x-0.03f,hit.point.y+0.03f);
+				mirrorBeamRenderer.SetPosition(0,bounceStart);
+				mirrorDirection=new Vector2(mirrorTarget.position.x-bounceStart.x,mirrorTarget.position.y-bounceStart.y);
+				RaycastHit2D hit2 = Physics2D.Raycast(bounceStart,mirrorDirection);
 				if(hit2.collider !=null)
 				{
 					mirrorBeamRenderer.SetPosition(1,hit2.point);
@@ -130,7 +129,7 @@ public class LaserRopeController : MonoBehaviour {
 				}
 			}
 			else{
-				ler2=false;
+				mirrorBeamOn=false;
 				move2=false;
 				move3=false;
 			}
@@ -139,7 +138,7 @@ public class LaserRopeController : MonoBehaviour {
 		else{
 			lr.SetPosition(1,sourcePoint.position);
 			move=false;
-			ler2=false;
+			mirrorBeamOn=false;
 			move2=false;
 			move3=false;
 		}

@@ -3,7 +3,7 @@ using UnityEngine;
 public class tialv3 : MonoBehaviour {
 	LineRenderer lr;
 	public Transform sourcePoint,rayOrigin;
-	Vector2 pos;
+	Vector2 direction;
 	public bool tiado;
 	// Use this for initialization
 	void Start () {
@@ -13,9 +13,8 @@ public class tialv3 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		lr.SetPosition(0,transform.position);
-		Vector2 direc = rayOrigin.position ;
-		pos=new Vector2(sourcePoint.position.x-rayOrigin.position.x,sourcePoint.position.y-rayOrigin.position.y);
-		RaycastHit2D hit = Physics2D.Raycast(direc,pos);
+		direction=new Vector2(sourcePoint.position.x-rayOrigin.position.x,sourcePoint.position.y-rayOrigin.position.y);
+		RaycastHit2D hit = Physics2D.Raycast(rayOrigin.position,direction);
 		if(hit.collider != null)
 		{
 			lr.SetPosition(1, hit.point);
@@ -23,15 +22,11 @@ public class tialv3 : MonoBehaviour {
 			// carry the matching component.
 			if(hit.collider.tag=="watter" && !tiado)
 			{
-				dongBang kobanh;
-				kobanh=hit.collider.GetComponent<dongBang>();
-				kobanh.Freeze(true);
+				hit.collider.GetComponent<dongBang>().Freeze(true);
 			}
 			if(hit.collider.tag=="snow" && tiado)
 			{
-				tanBang banh;
-				banh=hit.collider.GetComponent<tanBang>();
-				banh.tan(true);
+				hit.collider.GetComponent<tanBang>().tan(true);
 			}
 		}
 		else{
