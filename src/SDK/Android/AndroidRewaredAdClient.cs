@@ -34,9 +34,7 @@ namespace SDK.Android
         /// RewardedScript parses the returned string as JSON.
         /// </summary>
         public string getRewardedAdsInfo(){
-            string admod_video_ad = string.Empty;
-            admod_video_ad = rewarded_ads.CallStatic<string>("getRewardedAdsInfo",activity);
-            return admod_video_ad;
+            return rewarded_ads.CallStatic<string>("getRewardedAdsInfo",activity);
         }
 
         /**

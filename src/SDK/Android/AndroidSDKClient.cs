@@ -67,14 +67,11 @@ namespace SDK.Android
 
 		public bool isExitAdLoaded(){
 			// Unlike the other ad calls, this one passes no activity argument.
-			bool res = ads.CallStatic<bool> ("isExitAdLoaded");
-			return res;
+			return ads.CallStatic<bool> ("isExitAdLoaded");
 		}
 
 		public string getMoreApp(){
-			string res = string.Empty;
-			res = ads.CallStatic<string> ("getMoreApp", activity);
-			return res;
+			return ads.CallStatic<string> ("getMoreApp", activity);
 		}
 
 		/// <summary>
