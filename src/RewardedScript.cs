@@ -21,14 +21,14 @@ public class RewardedScript:MonoBehaviour{
 
 		// Expects a JSON object with main_type, main_id, default_type and default_id. A missing
 		// key reads as an empty string.
-		string admod_video_ad_string = ConstantSdk.rewardAds.getRewardedAdsInfo ();
-		SimpleJSON.JSONNode admod_video_ad_jsonNode = SimpleJSON.JSON.Parse (admod_video_ad_string);
+		string admob_video_ad_string = ConstantSdk.rewardAds.getRewardedAdsInfo ();
+		SimpleJSON.JSONNode admob_video_ad_jsonNode = SimpleJSON.JSON.Parse (admob_video_ad_string);
 
-		default_type = admod_video_ad_jsonNode ["default_type"].Value;
-		main_type = admod_video_ad_jsonNode ["main_type"].Value;
-		main_id = admod_video_ad_jsonNode ["main_id"].Value;
-		default_id = admod_video_ad_jsonNode ["default_id"].Value;
-		Debug.Log (admod_video_ad_string);
+		default_type = admob_video_ad_jsonNode ["default_type"].Value;
+		main_type = admob_video_ad_jsonNode ["main_type"].Value;
+		main_id = admob_video_ad_jsonNode ["main_id"].Value;
+		default_id = admob_video_ad_jsonNode ["default_id"].Value;
+		Debug.Log (admob_video_ad_string);
 
 		// admob loads its video. Unity Ads is always initialized: it serves the other types and is
 		// admob's fallback.
